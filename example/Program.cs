@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Forms;
 using DRAVEVIO.Robotics.Tps.Resources;
 
 namespace DRAVEVIO.Robotics.Processes.PickMaster.Example
